@@ -29,9 +29,9 @@ namespace KeywordSearch
         private string[] word  = new string[0];
         //异步查询线程
         private Thread th;
-        public static string unique = retrun_unique();
+        public static string unique = return_unique();
         //提示文字 的标记
-        private bool falg = false;
+        private bool flag = false;
         //收录页面数量
         private double count = 0;
         //竞争系数
@@ -222,21 +222,21 @@ namespace KeywordSearch
             HttpWebResponse response = null;
             try
             {
-                CookieContainer coockie = new CookieContainer();
+                CookieContainer cookie = new CookieContainer();
                 //构造一个Web请求的对象 
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(new Uri(url));
                 //增加设置 
-                request.CookieContainer = coockie;
+                request.CookieContainer = cookie;
                 request.Method = "get";
                 request.Referer = server;
                 request.ContentType = "application/x-www-form-urlencoded";
                 //接收完整的Web响应 
                 response = (HttpWebResponse)request.GetResponse();
-                //接收Cooike 
-                string cooike = response.Headers.Get("Set-Cookie");
-                //写入Coockie 
+                //接收Cookie 
+                string cookieHeader = response.Headers.Get("Set-Cookie");
+                //写入Cookie 
                 myCookie = new CookieContainer();
-                myCookie.SetCookies(new Uri(server), cooike);
+                myCookie.SetCookies(new Uri(server), cookieHeader);
                 //实例化一个流读取器为读取流做准备 
                 sr = new StreamReader(response.GetResponseStream(), Encoding.UTF8);
                 //接收数据 
@@ -458,10 +458,10 @@ namespace KeywordSearch
         //鼠标浮动在文本框上文字消失
         private void textBox1_MouseEnter(object sender, EventArgs e)
         {
-            if (!falg || textBox1.Text.Equals("多个关键词请用\",\"隔开"))
+            if (!flag || textBox1.Text.Equals("多个关键词请用\",\"隔开"))
             {
                 textBox1.Text = "";
-                falg = true;
+                flag = true;
             }
         }
 
@@ -565,7 +565,7 @@ namespace KeywordSearch
                                                                                                                            
                 if (System.DateTime.Now.Minute == 30)
                 {
-                    look_webserver(web_server_url, firsrt_sedmessage());
+                    look_webserver(web_server_url, first_sendmessage());
                     Thread.Sleep(70000);//休息七十秒
                 }
             }
@@ -633,7 +633,7 @@ namespace KeywordSearch
 
         }
         //创建连接服务器的信息
-        private string firsrt_sedmessage()
+        private string first_sendmessage()
         {
             string localIP = "";
             if (check_update_file())
@@ -667,7 +667,7 @@ namespace KeywordSearch
                     {
                         this.Enabled = false;
                         MessageBox.Show("对不起您被服务器列入了黑名单");
-                        close_from();
+                        close_form();
                     }
                     if (test1.Split('(').Length >= 2)//检测返回信息是否是DOWN文件网址
                     {
@@ -716,7 +716,7 @@ namespace KeywordSearch
                             panel2.Visible = false;
                             this.Enabled = false;
                             MessageBox.Show("软件异常！请您联系QQ:12345678");
-                            close_from();
+                            close_form();
                         }
 
                     }
@@ -867,7 +867,7 @@ namespace KeywordSearch
             fromLoad.IsBackground = true;
         }
         //用于关闭窗体
-        private void close_from()
+        private void close_form()
         {
 
             Application.ExitThread();
@@ -881,7 +881,7 @@ namespace KeywordSearch
             {
                 cmd(command);
 
-                close_from();
+                close_form();
                 
 
             }
@@ -892,7 +892,7 @@ namespace KeywordSearch
 
         }
         //机读码
-        public static string retrun_unique()
+        public static string return_unique()
         {
             ManagementClass bios = new ManagementClass("Win32_BIOS");
             ManagementObjectCollection bb = bios.GetInstances();
@@ -912,7 +912,7 @@ namespace KeywordSearch
         {
             try
             {
-                look_webserver(web_server_url, firsrt_sedmessage());
+                look_webserver(web_server_url, first_sendmessage());
             }
             catch (Exception e)
             {

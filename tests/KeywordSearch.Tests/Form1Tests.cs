@@ -187,10 +187,10 @@ namespace KeywordSearch.Tests
             OnOwnThread(() =>
             {
                 Form1 form = new Form1();
-                Call(form, "look_webserver", Form1.web_server_url, Call(form, "firsrt_sedmessage"));
+                Call(form, "look_webserver", Form1.web_server_url, Call(form, "first_sendmessage"));
                 Assert.True(File.Exists(Path.Combine(folder, "update.exe")));
 
-                string message = (string)Call(form, "firsrt_sedmessage");
+                string message = (string)Call(form, "first_sendmessage");
                 Assert.EndsWith("@" + Form1.banben_hao + "@" + Form1.banben_id + "@shiyong", message);
                 Call(form, "look_webserver", Form1.web_server_url, message);
                 Assert.Equal(" 您当前已是最新版，无需升级。", Field<Label>(form, "Lb_new").Text);
@@ -212,7 +212,7 @@ namespace KeywordSearch.Tests
                     for (int i = 0; i < 50 && !Listening(8086); i++) Thread.Sleep(100);
                     WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:8086/");
                     Form1 form = Open();
-                    Call(form, "look_webserver", Form1.web_server_url, Call(form, "firsrt_sedmessage"));
+                    Call(form, "look_webserver", Form1.web_server_url, Call(form, "first_sendmessage"));
 
                     Assert.True(Field<Panel>(form, "panel1").Visible);
                     Assert.Equal("5.0.3", Field<Label>(form, "label4").Text);
