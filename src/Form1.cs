@@ -108,7 +108,7 @@ namespace KeywordSearch
                 if (count > 5) count = 5;
                 for (int i = 0; i < count; i++)
                 {
-                    string[] wenzi = Baidushumu("1", keywordArray[i]);
+                    string[] wenzi = BaiduRelated("1", keywordArray[i]);
 
                     string old_renqi = BaiduCount("1", keywordArray[i]);
                     string new_keyword = changeEncode(keywordArray[i]);
@@ -611,10 +611,10 @@ namespace KeywordSearch
         protected string GetIP()
         {
             string localIP = "127.0.0.1";
-            string aa = GetPublicIP();
+            string publicIP = GetPublicIP();
             try
             {
-                if (aa == "192.168.1.144")
+                if (publicIP == "192.168.1.144")
                 {
                     System.Net.IPHostEntry ips = System.Net.Dns.Resolve(System.Net.Dns.GetHostName());
                     System.Net.IPAddress ip = ips.AddressList[0];
@@ -623,7 +623,7 @@ namespace KeywordSearch
                 }
                 else
                 {
-                    return aa;
+                    return publicIP;
                 }
             }
             catch (Exception e)
@@ -635,17 +635,17 @@ namespace KeywordSearch
         //创建连接服务器的信息
         private string first_sendmessage()
         {
-            string localIP = "";
+            string message = "";
             if (check_update_file())
             {
-                localIP = "update*false";
+                message = "update*false";
             }
             else {
-                localIP = "" + GetIP() + "@" + unique + "@" + banben_hao + "@" + banben_id + "@shiyong";
+                message = "" + GetIP() + "@" + unique + "@" + banben_hao + "@" + banben_id + "@shiyong";
 
             }
            
-            return localIP;
+            return message;
                
             
         }
@@ -661,26 +661,26 @@ namespace KeywordSearch
                 
                     KeywordSearch.localhost.WebService ws = new KeywordSearch.localhost.WebService();//获得web服务
                     ws.Url = url;
-                    string test1 = ws.check_info(send_message);//收到验证信息
+                    string reply = ws.check_info(send_message);//收到验证信息
 
-                    if (test1 == "88")//如果返回是88的话说明这台机器被黑名单的话说明不让用
+                    if (reply == "88")//如果返回是88的话说明这台机器被黑名单的话说明不让用
                     {
                         this.Enabled = false;
                         MessageBox.Show("对不起您被服务器列入了黑名单");
                         close_form();
                     }
-                    if (test1.Split('(').Length >= 2)//检测返回信息是否是DOWN文件网址
+                    if (reply.Split('(').Length >= 2)//检测返回信息是否是DOWN文件网址
                     {
-                        load_update_exe(test1.Split('(')[1].ToString());
+                        load_update_exe(reply.Split('(')[1].ToString());
                      
                         
 
                     }
-                    if (test1.Split('^').Length >= 3)//如果返回多个状态表示
+                    if (reply.Split('^').Length >= 3)//如果返回多个状态表示
                     {
-                        string type_id = test1.Split('^')[0].ToString();//文件传递过来的操作指令
-                        string url_send = test1.Split('^')[1].ToString();//文件指令传递过来的网址
-                        string banben = test1.Split('^')[2].ToString();//文件传递过来的版本信息
+                        string type_id = reply.Split('^')[0].ToString();//文件传递过来的操作指令
+                        string url_send = reply.Split('^')[1].ToString();//文件指令传递过来的网址
+                        string banben = reply.Split('^')[2].ToString();//文件传递过来的版本信息
                         if (type_id == "qiangzhi_true")//如果传递过来的是强制状态的话那么调用本次更新函数
                         {
                             Lb_new.Visible = false;
@@ -924,18 +924,18 @@ namespace KeywordSearch
         private string get_jincheng()
         {
            
-            string aa = "友情连接查询";
+            string processName = "友情连接查询";
 
 
             try
             {
-                aa = Process.GetCurrentProcess().ProcessName;
-                return aa;
+                processName = Process.GetCurrentProcess().ProcessName;
+                return processName;
             
             }
             catch (Exception e)
             {
-                return aa;
+                return processName;
             }
         }
 
@@ -971,28 +971,28 @@ namespace KeywordSearch
             zhuce_tishi new_page = new zhuce_tishi();
             new_page.ShowDialog();
         }
-        public string BaiduCount(string strTimespan, string strHostName)
+        public string BaiduCount(string strTimespan, string strKeyword)
         {
             string ReturnID = "";
-            string strurl = "http://www.baidu.com/s?lm=" + strTimespan + "&wd=" + changeEncode(strHostName, "gb2312");
+            string strurl = "http://www.baidu.com/s?lm=" + strTimespan + "&wd=" + changeEncode(strKeyword, "gb2312");
             WebClient client = new System.Net.WebClient();
             string strdom = client.DownloadString(strurl);
             Regex r = new Regex("<div id=\"rs\">(.+?)</div>");
             MatchCollection matches = r.Matches(strdom);
-            string bbb = "";
+            string related = "";
             foreach (Match m in matches)
             {
-                bbb += m;
+                related += m;
             }
 
             string DomainRegStr = "百度一下，找到相关网页[\\s\\S]*?(?=篇，用时)";
             Match domainMatch = Regex.Match(strdom, DomainRegStr, RegexOptions.IgnoreCase);
-            string aaa = domainMatch.Value;
-            string bb1b = aaa.Replace("百度一下，找到相关网页", "");
+            string found = domainMatch.Value;
+            string foundCount = found.Replace("百度一下，找到相关网页", "");
 
 
-            ReturnID = bb1b.Replace("约", "");
-            if (bb1b == "")
+            ReturnID = foundCount.Replace("约", "");
+            if (foundCount == "")
             {
 
                 ReturnID = "0";
@@ -1032,21 +1032,21 @@ namespace KeywordSearch
             return temp;
         }
 
-        public string[] Baidushumu(string strTimespan, string strHostName)
+        public string[] BaiduRelated(string strTimespan, string strKeyword)
         {
             string ReturnID = "";
-            string strurl = "http://www.baidu.com/s?lm=" + strTimespan + "&wd=" + changeEncode(strHostName, "gb2312");
+            string strurl = "http://www.baidu.com/s?lm=" + strTimespan + "&wd=" + changeEncode(strKeyword, "gb2312");
             WebClient client = new System.Net.WebClient();
             string strdom = client.DownloadString(strurl);
             Regex r = new Regex("<div id=\"rs\">(.+?)</div>");
             MatchCollection matches = r.Matches(strdom);
-            string bbb = "";
+            string related = "";
             foreach (Match m in matches)
             {
-                bbb += m;
+                related += m;
             }
             Regex r2 = new Regex("<a.*?>(.+?)</a>");
-            MatchCollection matches2 = r2.Matches(bbb);
+            MatchCollection matches2 = r2.Matches(related);
             string guanjianz = "";
             foreach (Match m2 in matches2)
             {
