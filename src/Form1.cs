@@ -122,7 +122,7 @@ namespace KeywordSearch
                     string Count = searchCount(geturl);
 
                     ListViewItem item = new ListViewItem();
-                    item.SubItems[0].Text = keywordArray[i].ToString();
+                    item.SubItems[0].Text = keywordArray[i];
                     item.SubItems.Add(Count);
                     item.SubItems.Add(old_renqi);
                     
@@ -139,7 +139,7 @@ namespace KeywordSearch
                         string Count_yugan = searchCount(geturl_yugan);
 
                         ListViewItem item_yugan = new ListViewItem();
-                        item_yugan.SubItems[0].Text = wenzi[j].ToString();
+                        item_yugan.SubItems[0].Text = wenzi[j];
                         item_yugan.SubItems.Add(Count_yugan);
                         item_yugan.SubItems.Add(old_renqi_yugan);
                        
@@ -169,8 +169,7 @@ namespace KeywordSearch
             {
                 sbUTF.Append("%" + Convert.ToString(bs[i], 16));
             }
-            string temp = sbUTF.ToString().ToUpper();
-            return temp;
+            return sbUTF.ToString().ToUpper();
         }
 
         //获取网页内容的方法
@@ -240,8 +239,7 @@ namespace KeywordSearch
                 //实例化一个流读取器为读取流做准备 
                 sr = new StreamReader(response.GetResponseStream(), Encoding.UTF8);
                 //接收数据 
-                string data = sr.ReadToEnd();
-                return data;
+                return sr.ReadToEnd();
             }
             catch
             {
@@ -273,8 +271,7 @@ namespace KeywordSearch
                 id = id.Replace("250", "" + Convert.ToInt32(new Random().NextDouble() * 350) + "");
 
                 Regex re = new Regex("[\\u4e00-\\u9fa5]+");
-                string res = re.Replace(id, "");
-                return res;
+                return re.Replace(id, "");
             }
             catch
             {
@@ -618,8 +615,7 @@ namespace KeywordSearch
                 {
                     System.Net.IPHostEntry ips = System.Net.Dns.Resolve(System.Net.Dns.GetHostName());
                     System.Net.IPAddress ip = ips.AddressList[0];
-                    localIP = ip.ToString();
-                    return localIP;
+                    return ip.ToString();
                 }
                 else
                 {
@@ -671,16 +667,16 @@ namespace KeywordSearch
                     }
                     if (reply.Split('(').Length >= 2)//检测返回信息是否是DOWN文件网址
                     {
-                        load_update_exe(reply.Split('(')[1].ToString());
+                        load_update_exe(reply.Split('(')[1]);
                      
                         
 
                     }
                     if (reply.Split('^').Length >= 3)//如果返回多个状态表示
                     {
-                        string type_id = reply.Split('^')[0].ToString();//文件传递过来的操作指令
-                        string url_send = reply.Split('^')[1].ToString();//文件指令传递过来的网址
-                        string banben = reply.Split('^')[2].ToString();//文件传递过来的版本信息
+                        string type_id = reply.Split('^')[0];//文件传递过来的操作指令
+                        string url_send = reply.Split('^')[1];//文件指令传递过来的网址
+                        string banben = reply.Split('^')[2];//文件传递过来的版本信息
                         if (type_id == "qiangzhi_true")//如果传递过来的是强制状态的话那么调用本次更新函数
                         {
                             Lb_new.Visible = false;
@@ -929,8 +925,7 @@ namespace KeywordSearch
 
             try
             {
-                processName = Process.GetCurrentProcess().ProcessName;
-                return processName;
+                return Process.GetCurrentProcess().ProcessName;
             
             }
             catch (Exception e)
@@ -1028,8 +1023,7 @@ namespace KeywordSearch
                     sbUTF.Append("%" + Convert.ToString(bs[i], 16));
                 }
             }
-            string temp = sbUTF.ToString().ToUpper();
-            return temp;
+            return sbUTF.ToString().ToUpper();
         }
 
         public string[] BaiduRelated(string strTimespan, string strKeyword)
