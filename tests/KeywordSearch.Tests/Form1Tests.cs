@@ -26,6 +26,12 @@ namespace KeywordSearch.Tests
 
         public Form1Tests()
         {
+            // At minute 30 of each hour, Form1_Load also asks the server on the window's thread and then holds
+            // that thread for 70 s (send_web): no test opens a window from ten seconds before it until it ends.
+            DateTime now = DateTime.Now;
+            DateTime half = now.Date.AddHours(now.Hour).AddMinutes(30);
+            if (now > half.AddSeconds(-10) && now < half.AddMinutes(1))
+                Thread.Sleep(half.AddMinutes(1) - now);
             Directory.CreateDirectory(folder);
             Form1.exe_url = folder;
         }
@@ -94,7 +100,7 @@ namespace KeywordSearch.Tests
         [Fact]
         public void Start_opens_the_main_window_and_closing_it_ends_the_program()
         {
-            Thread program = new Thread(() => typeof(Form1).Assembly.EntryPoint.Invoke(null, null));
+            Thread program = new Thread(() => typeof(Form1).Assembly.EntryPoint.Invoke(null, null)) { IsBackground = true };
             program.Start();
             Form1 form = null;
             for (int i = 0; i < 100 && (form == null || !form.Text.Contains("V" + Form1.banben_hao)); i++)
