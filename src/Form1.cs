@@ -56,7 +56,7 @@ namespace KeywordSearch
             pendingThread.IsBackground = false;
             
             //验证是否允许开启线程
-            send_web();
+            radom_wenser();
             //跨线程句柄允许更改
             Form1.CheckForIllegalCrossThreadCalls = false;
             pictureBox1.Visible = false;
@@ -100,8 +100,8 @@ namespace KeywordSearch
 
             try
             {
-                listView1.Items.Clear();
-                string[] keywordArray = Regex.Split(textBox1.Text.Trim(), ",", RegexOptions.IgnoreCase);
+                Invoke(new MethodInvoker(listView1.Items.Clear));
+                string[] keywordArray = Regex.Split(((string)Invoke(new Func<string>(delegate { return textBox1.Text; }))).Trim(), ",", RegexOptions.IgnoreCase);
                 int count = keywordArray.Length;
 
                 //强制限制为5个关键词
@@ -127,7 +127,7 @@ namespace KeywordSearch
                     item.SubItems.Add(old_renqi);
                     
                                           
-                    listView1.Items.Add(item);
+                    Invoke(new MethodInvoker(delegate { listView1.Items.Add(item); }));
 
                     for (int j = 0; j < wenzi.Length - 1; j++)
                     {
@@ -144,7 +144,7 @@ namespace KeywordSearch
                         item_yugan.SubItems.Add(old_renqi_yugan);
                        
 
-                        listView1.Items.Add(item_yugan);
+                        Invoke(new MethodInvoker(delegate { listView1.Items.Add(item_yugan); }));
 
                     }
                     
@@ -152,14 +152,18 @@ namespace KeywordSearch
                     
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message + "错误提示");
             }
             //强制刷新
-            listView1.Refresh();
-            button1.Enabled = true;
-            button1.Text = "查询";
-            pictureBox1.Visible = false;
+            Invoke(new MethodInvoker(delegate
+            {
+                listView1.Refresh();
+                button1.Enabled = true;
+                button1.Text = "查询";
+                pictureBox1.Visible = false;
+            }));
         }
 
         private string changeEncode(string keyword) {
@@ -206,6 +210,7 @@ namespace KeywordSearch
                     streamReader = new StreamReader(stream, Encoding.UTF8);
                     result = streamReader.ReadToEnd();
                 }
+                res.Close();
                 return result.ToLower();
             }
             catch (Exception e)
@@ -235,7 +240,7 @@ namespace KeywordSearch
                 string cookieHeader = response.Headers.Get("Set-Cookie");
                 //写入Cookie 
                 myCookie = new CookieContainer();
-                myCookie.SetCookies(new Uri(server), cookieHeader);
+                myCookie.SetCookies(new Uri(server), cookieHeader ?? "");
                 //实例化一个流读取器为读取流做准备 
                 sr = new StreamReader(response.GetResponseStream(), Encoding.UTF8);
                 //接收数据 
@@ -589,9 +594,9 @@ namespace KeywordSearch
                 Stream s = wr.GetResponse().GetResponseStream();
                 StreamReader sr = new StreamReader(s, Encoding.Default);
                 string all = sr.ReadToEnd();
-                ip = all.Substring(all.IndexOf("[") + 1).Replace(all.Substring(all.LastIndexOf("]")), "").Trim();
                 sr.Close();
                 s.Close();
+                ip = all.Substring(all.IndexOf("[") + 1).Replace(all.Substring(all.LastIndexOf("]")), "").Trim();
                 return ip;
                
             }

@@ -26,8 +26,8 @@ namespace KeywordSearch.Tests
 
         public Form1Tests()
         {
-            // At minute 30 of each hour, Form1_Load also asks the server on the window's thread and then holds
-            // that thread for 70 s (send_web): no test opens a window from ten seconds before it until it ends.
+            // At minute 30 of each hour, Form1_Load asks the server twice at once (load_web, send_web): both download
+            // update.exe and one may report an error in a box that no test answers. No test opens a window then.
             DateTime now = DateTime.Now;
             DateTime half = now.Date.AddHours(now.Hour).AddMinutes(30);
             if (now > half.AddSeconds(-10) && now < half.AddMinutes(1))
@@ -146,10 +146,13 @@ namespace KeywordSearch.Tests
             OnOwnThread(() =>
             {
                 Form1 form = Open();
+                // Form1_Load turns the cross-thread checks off: on, they catch the query's thread touching a control.
+                Control.CheckForIllegalCrossThreadCalls = true;
                 Field<TextBox>(form, "textBox1").Text = "keyword,网站优化";
                 Field<Button>(form, "button1").PerformClick();
                 Assert.Equal("查询中……", Field<Button>(form, "button1").Text);
-                Field<Thread>(form, "th").Join();
+                Thread query = Field<Thread>(form, "th");
+                for (int i = 0; i < 3000 && query.IsAlive; i++) { Application.DoEvents(); Thread.Sleep(10); }
 
                 // Numbers follow from stubs/StandInServer/keywords.txt (searches a year / 365) and pages.txt.
                 Assert.Equal(new[]
@@ -159,6 +162,8 @@ namespace KeywordSearch.Tests
                 }, Rows(form));
                 Assert.Equal("查询", Field<Button>(form, "button1").Text);
                 Assert.False(Field<PictureBox>(form, "pictureBox1").Visible);
+                // A page that sets no cookie is read all the same.
+                Assert.Contains("百度一下", (string)Call(form, "WebRequestUrl", "http://www.baidu.com/s?wd=keyword", "http://key.001pp.com/"));
                 form.Close();
             });
         }
