@@ -103,7 +103,8 @@ namespace KeywordSearch.Tests
             Thread program = new Thread(() => typeof(Form1).Assembly.EntryPoint.Invoke(null, null)) { IsBackground = true };
             program.Start();
             Form1 form = null;
-            for (int i = 0; i < 100 && (form == null || !form.Text.Contains("V" + Form1.banben_hao)); i++)
+            // Form1_Load shows the version in the title, then hides the busy picture: wait for both.
+            for (int i = 0; i < 100 && (form == null || !form.Text.Contains("V" + Form1.banben_hao) || Field<PictureBox>(form, "pictureBox1").Visible); i++)
             {
                 Thread.Sleep(100);
                 form = Application.OpenForms.OfType<Form1>().FirstOrDefault();
